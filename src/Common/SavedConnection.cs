@@ -1,0 +1,68 @@
+using System;
+
+namespace Common {
+	/// <summary>
+	/// Url設定保持クラス
+	/// </summary>
+	class SavedConnection {
+		/// <summary>
+		/// URL
+		/// </summary>
+		private string url = string.Empty;
+
+		public string Url {
+			get {
+				return this.url;
+			}
+		}
+
+		/// <summary>
+		/// ログイン名
+		/// </summary>
+		private string entryName = string.Empty;
+
+		public string Login {
+			get {
+				return this.entryName;
+			}
+		}
+
+		/// <summary>
+		/// 値を渡して初期化
+		/// </summary>
+		/// <param name="url">Url</param>
+		/// <param name="entry">ログイン名</param>
+		public SavedConnection(string url, string entry) {
+			this.url = url;
+			this.entryName = entry;
+		}
+
+		/// <summary>
+		/// カンマで区切られた文字列から初期化する
+		/// </summary>
+		/// <param name="str">カンマで区切られた文字列</param>
+		public SavedConnection(string str) {
+			// The text is split at every comma, so a URL or login that contains a comma is cut,
+			// and fields after the second are ignored. An empty string gives an empty URL.
+			string[] values = str.Split(',');
+			if (!object.ReferenceEquals(values, null)) {
+				if (values.Length >= 1) {
+					this.url = values[0];
+				}
+				if (values.Length >= 2) {
+					this.entryName = values[1];
+				}
+			}
+		}
+
+		/// <summary>
+		/// URL
+		/// </summary>
+		/// <returns></returns>
+		public override string ToString() {
+			// The combo box shows items through this, so only the address appears and the login
+			// stays hidden.
+			return this.url;
+		}
+	}
+}
