@@ -193,6 +193,10 @@ namespace Common
         {
             try
             {
+                // 初回起動時はディレクトリがまだないため作成する
+                if (!System.IO.Directory.Exists(DirectoryPath))
+                    System.IO.Directory.CreateDirectory(DirectoryPath);
+
                 using (FileStream fs = new FileStream(this.LicenseFilePath, FileMode.OpenOrCreate))
                 {
                     using (StreamWriter writer = new StreamWriter(fs))

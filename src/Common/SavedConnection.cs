@@ -56,6 +56,14 @@ namespace Common {
 		}
 
 		/// <summary>
+		/// URL、ログイン名、保存日時をカンマで区切った文字列
+		/// </summary>
+		/// <returns>保存する 1 行</returns>
+		public string UrlAndTime() {
+			return this.url + "," + this.entryName + "," + DateTime.Now.ToString("s");
+		}
+
+		/// <summary>
 		/// URL
 		/// </summary>
 		/// <returns></returns>

@@ -938,7 +938,7 @@ namespace SPGroupTools {
                 if(!spgPermissions.IsUser) {
                   // spgInfo is null while no group is connected, so no rows are listed then. The
                   // break keeps one row per list even if the group appears in several assignments.
-                  if(spgInfo != null && spgInfo.Name == spgPermissions.MemberID) {
+                  if(spgInfo != null && spgInfo.Name == spgPermissions.GroupName) {
                     DataGridViewRow permissionDataRow = new DataGridViewRow();
                     permissionDataRow.CreateCells(permissionGridView);
                     // タイトル

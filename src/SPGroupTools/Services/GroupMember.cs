@@ -35,6 +35,7 @@ namespace SPGroupTools.Services {
 		/// ユーザーグループの名前
 		/// </summary>
 		private string groupName = string.Empty;
+		public string GroupName { get { return this.groupName; } }
 
 		/// <summary>
 		/// ユーザーのログイン名

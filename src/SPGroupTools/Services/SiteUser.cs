@@ -184,5 +184,13 @@ namespace SPGroupTools.Services
 		{
 			return "LoginName,Name,IsSiteAdmin,IsDomainGroup";
 		}
+
+		/// <summary>
+		/// GetFieldNames と同じ順で、このユーザーを CSV の 1 行にします。
+		/// </summary>
+		public string ToCsvLine()
+		{
+			return this.loginName + "," + this.name + "," + System.Convert.ToString(this.isSiteAdmin) + "," + System.Convert.ToString(this.isDomainGroup);
+		}
 	}
 }
