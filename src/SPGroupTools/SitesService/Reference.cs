@@ -1,5 +1,36 @@
 namespace SPGroupTools.SitesService {
 	/// <summary>
+	/// Sites.asmx のプロキシ
+	/// </summary>
+	[System.Diagnostics.DebuggerStepThrough]
+	[System.ComponentModel.DesignerCategory("code")]
+	[System.CodeDom.Compiler.GeneratedCode("System.Web.Services", "2.0.50727.3053")]
+	[System.Web.Services.WebServiceBinding(Name = "SitesSoap", Namespace = "http://schemas.microsoft.com/sharepoint/soap/")]
+	public class Sites : System.Web.Services.Protocols.SoapHttpClientProtocol {
+		public Sites() {
+		}
+
+		[System.Web.Services.Protocols.SoapDocumentMethod("http://schemas.microsoft.com/sharepoint/soap/GetSiteTemplates", RequestNamespace = "http://schemas.microsoft.com/sharepoint/soap/", ResponseNamespace = "http://schemas.microsoft.com/sharepoint/soap/", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+		public uint GetSiteTemplates(uint LCID, [System.Xml.Serialization.XmlArrayItem(IsNullable = false)] out Template[] TemplateList) {
+			object[] results = this.Invoke("GetSiteTemplates", new object[] { LCID });
+			TemplateList = (Template[])results[1];
+			return (uint)results[0];
+		}
+
+		[System.Web.Services.Protocols.SoapDocumentMethod("http://schemas.microsoft.com/sharepoint/soap/ExportWeb", RequestNamespace = "http://schemas.microsoft.com/sharepoint/soap/", ResponseNamespace = "http://schemas.microsoft.com/sharepoint/soap/", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+		public int ExportWeb(string jobName, string webUrl, string dataPath, bool includeSubwebs, bool includeUserSecurity, bool overWrite, int cabSize) {
+			object[] results = this.Invoke("ExportWeb", new object[] { jobName, webUrl, dataPath, includeSubwebs, includeUserSecurity, overWrite, cabSize });
+			return (int)results[0];
+		}
+
+		[System.Web.Services.Protocols.SoapDocumentMethod("http://schemas.microsoft.com/sharepoint/soap/ImportWeb", RequestNamespace = "http://schemas.microsoft.com/sharepoint/soap/", ResponseNamespace = "http://schemas.microsoft.com/sharepoint/soap/", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+		public int ImportWeb(string jobName, string webUrl, string[] dataFiles, string logPath, bool includeUserSecurity, bool overWrite) {
+			object[] results = this.Invoke("ImportWeb", new object[] { jobName, webUrl, dataFiles, logPath, includeUserSecurity, overWrite });
+			return (int)results[0];
+		}
+	}
+
+	/// <summary>
 	/// サイトテンプレート情報
 	/// </summary>
 	[System.Serializable]

@@ -1,0 +1,69 @@
+using System;
+using System.Xml;
+
+namespace SPGroupTools.Services {
+	/// <summary>
+	/// SharePoint の Web サービスラッパの基本クラスです。
+	/// </summary>
+	internal abstract class GroupServiceBase : IDisposable {
+		/// <summary>
+		/// リソースが解放されたかどうか
+		/// </summary>
+		protected bool disposed = false;
+
+		/// <summary>
+		/// SetLastError で設定された値 (正規化したサイトのアドレス)
+		/// </summary>
+		private string lastError = string.Empty;
+		public string LastError { get { return this.lastError; } }
+
+		/// <summary>
+		/// Webサービスのメインページの場所を定める URL を返します。
+		/// </summary>
+		/// <param name="serverUrl">初期化子に指定されたサーバーパス</param>
+		/// <returns>Web サービスの URL</returns>
+		protected abstract string BuildServiceUrl(string serverUrl);
+
+		/// <summary>
+		/// サイトのアドレスを前後の空白を除いた "/" で終わる形にします。
+		/// </summary>
+		/// <param name="serverUrl">入力されたサイトのアドレス</param>
+		/// <returns>"_vti_bin/..." を続けられるアドレス</returns>
+		protected string NormalizeUrl(string serverUrl) {
+			string url = serverUrl.Trim();
+			if (!url.EndsWith("/")) {
+				url += "/";
+			}
+			return url;
+		}
+
+		/// <summary>
+		/// LastError の値を設定します。
+		/// </summary>
+		protected void SetLastError(string value) {
+			this.lastError = value;
+		}
+
+		/// <summary>
+		/// Web サービスの戻り値から、指定したローカル名の要素をすべて取得します。
+		/// </summary>
+		protected static XmlNodeList SelectElements(XmlNode result, string localName) {
+			return result.SelectNodes(".//*[local-name()='" + localName + "']");
+		}
+
+		/// <summary>
+		/// 使用されているリソースを解放します。
+		/// </summary>
+		public virtual void Dispose() {
+			this.Dispose(true);
+		}
+
+		/// <summary>
+		/// 使用されているリソースを解放します。
+		/// </summary>
+		/// <param name="disposing">マネージ リソースを破棄する場合は true</param>
+		protected virtual void Dispose(bool disposing) {
+			this.disposed = true;
+		}
+	}
+}
