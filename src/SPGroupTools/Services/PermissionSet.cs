@@ -21,7 +21,6 @@ namespace SPGroupTools.Services {
 		/// <param name="ic">認証情報</param>
 		public PermissionSet(string serverUrl, ICredentials ic) {
 			this.proxy = new Permissions();
-			this.proxy.Url = BuildServiceUrl(serverUrl);
 			this.proxy.Credentials = ic;
 			this.proxy.PreAuthenticate = true;
 			SetLastError(NormalizeUrl(serverUrl));
@@ -44,6 +43,8 @@ namespace SPGroupTools.Services {
 		/// <returns>取得に失敗した場合は null</returns>
 		public GroupMember[] SelectRoleAssignments(string objectName, string objectType) {
 			try {
+				// URL として読めないアドレスでも初期化できるよう、URL は呼び出し時に設定する
+				this.proxy.Url = BuildServiceUrl(this.LastError);
 				XmlNodeList nodes = SelectElements(this.proxy.GetPermissionCollection(objectName, objectType), "Permission");
 				GroupMember[] members = new GroupMember[nodes.Count];
 				for (int i = 0; i < nodes.Count; i++) {

@@ -80,11 +80,12 @@ namespace SPGroupTools.Services {
 			this.spSiteUrl = NormalizeUrl(url);
 			SetLastError(this.spSiteUrl);
 			this.proxy = new UserGroup();
-			this.proxy.Url = BuildServiceUrl(url);
 			this.proxy.Credentials = ic;
 			// 入力されたユーザー情報は最初の要求から送る
 			this.proxy.PreAuthenticate = true;
 			try {
+				// URL として読めないアドレスはここで例外になる
+				this.proxy.Url = BuildServiceUrl(url);
 				this.currentUser = new SiteUser(SelectElements(this.proxy.GetCurrentUserInfo(), "User")[0]);
 				this.roles = ReadRoles(this.proxy.GetRoleCollectionFromWeb());
 				XmlNodeList groups = SelectElements(this.proxy.GetGroupCollectionFromSite(), "Group");
