@@ -77,7 +77,7 @@ namespace SPGroupTools.Services {
 			int result = -1;
 			try {
 				result = proxy.ExportWeb(
-					webUrl, packageFileName, dataPath,
+					packageFileName, webUrl, dataPath,
 					includePermissions, includeVersions, includeManagePermissions, includeUserInfo
 				);
 			}
@@ -132,7 +132,7 @@ namespace SPGroupTools.Services {
 			) {		
 			// Unlike TryExportWeb, exceptions from the proxy are not caught and reach the caller.
 			proxy.ImportWeb(
-				webUrl, packageFileName, dataPaths,
+				packageFileName, webUrl, dataPaths,
 				installRootFilePath, preserveVersions, enableUpdate
 			);
 		}
