@@ -162,6 +162,8 @@ namespace SPGroupTools {
 			}
 			#endregion URL保存部分
 
+			// Mono では無効なフォームの Close が無視されるため、有効に戻してから閉じる
+			this.Enabled = true;
 			this.Close();
 		}
 
