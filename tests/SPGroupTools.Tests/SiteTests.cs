@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using SharePointStub;
+using SPGroupTools.Services;
+using Xunit;
+
+namespace SPGroupTools.Tests {
+	/// <summary>
+	/// Each job of the tool through its service classes, against the stand-in site on a free port.
+	/// </summary>
+	public class SiteTests : IDisposable {
+		private readonly string siteUrl = "http://127.0.0.1:" + FreePort() + "/sites/TeamSite/";
+		private readonly StubServer server;
+
+		public SiteTests() {
+			this.server = new StubServer(this.siteUrl, "site.xml");
+			this.server.Start();
+		}
+
+		public void Dispose() {
+			this.server.Stop();
+		}
+
+		private static int FreePort() {
+			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			return port;
+		}
+
+		private static SiteGroup Group(UserGroupClient client, string name) {
+			return client.SiteGroups.Single(group => group.Name == name);
+		}
+
+		private static string[] Logins(UserGroupClient client, string group) {
+			return client.GetUsersInGroup(group).Select(user => user.LoginName).ToArray();
+		}
+
+		[Fact]
+		public void SignInReadsCurrentUserGroupsAndRoles() {
+			UserGroupClient client = new UserGroupClient("  " + this.siteUrl.TrimEnd('/') + " ");
+
+			Assert.False(client.InitFailed);
+			Assert.Equal(this.siteUrl, client.SPSiteUrl);
+			Assert.Equal(this.siteUrl, client.LastError);
+			Assert.Equal(@"CONTOSO\spadmin", client.CurrentUser.LoginName);
+			Assert.True(client.CurrentUser.IsSiteAdmin);
+			Assert.Equal(new[] { "Team Site Owners", "Team Site Members", "Team Site Visitors" }, client.SiteGroups.Select(group => group.Name));
+			Assert.Equal("Guest", client.Roles.Single(role => role.Name == "Limited Access").Type);
+			Assert.Equal(5, client.Roles.Length);
+		}
+
+		[Fact]
+		public void BasicSignInOfUserWhoIsNotSiteAdmin() {
+			UserGroupClient client = new UserGroupClient(this.siteUrl, @"CONTOSO\sato", "password");
+
+			Assert.False(client.InitFailed);
+			Assert.Equal("佐藤 一郎", client.CurrentUser.Name);
+			Assert.False(client.CurrentUser.IsSiteAdmin);
+		}
+
+		[Theory]
+		[InlineData("http://127.0.0.1:{0}/sites/TeamSite/")]
+		[InlineData("abc")]
+		public void SignInToNoSiteFailsWithMessage(string address) {
+			address = string.Format(address, FreePort());
+			UserGroupClient client = new UserGroupClient(address);
+			new PermissionSet(address, client.Credentials);
+
+			Assert.True(client.InitFailed);
+			Assert.NotEqual(string.Empty, client.ErrorMessage);
+			Assert.Null(client.SiteGroups);
+		}
+
+		[Fact]
+		public void GroupMembersAreAddedAndRemoved() {
+			UserGroupClient client = new UserGroupClient(this.siteUrl);
+			SiteGroup members = Group(client, "Team Site Members");
+			Assert.Equal(10, client.GetUsersInGroup(members.Name).Length);
+
+			Assert.True(client.AddUserToGroup(members, new SiteUser(@"CONTOSO\sasaki")));
+			Assert.True(client.RemoveUserFromGroup(members, new SiteUser(@"CONTOSO\sato")));
+
+			string[] logins = Logins(client, members.Name);
+			Assert.Contains(@"CONTOSO\sasaki", logins);
+			Assert.DoesNotContain(@"CONTOSO\sato", logins);
+			Assert.Equal(10, logins.Length);
+		}
+
+		[Fact]
+		public void RefusedGroupChangesReportFailure() {
+			UserGroupClient client = new UserGroupClient(this.siteUrl);
+			SiteGroup visitors = Group(client, "Team Site Visitors");
+
+			Assert.False(client.AddUserToGroup(visitors, new SiteUser(@"CONTOSO\nobody")));
+			Assert.False(client.RemoveUserFromGroup(visitors, new SiteUser(@"CONTOSO\sato")));
+			Assert.Null(client.GetUsersInGroup("No Such Group"));
+			Assert.Null(client.GetRolesForGroup("No Such Group"));
+			Assert.Equal(new[] { @"CONTOSO\yoshida", @"CONTOSO\yamada" }, Logins(client, visitors.Name));
+		}
+
+		[Fact]
+		public void UserInfoIsUpdated() {
+			UserGroupClient client = new UserGroupClient(this.siteUrl);
+			SiteUser user = client.GetUsersInGroup("Team Site Visitors")[0];
+			user.Name = "吉田 剛志";
+			user.Email = "t.yoshida@contoso.example";
+			user.Notes = "経理部";
+
+			Assert.True(client.UpdateUserInfo(user));
+
+			SiteUser read = client.GetUsersInGroup("Team Site Visitors")[0];
+			Assert.Equal(new[] { "吉田 剛志", "t.yoshida@contoso.example", "経理部" }, new[] { read.Name, read.Email, read.Notes });
+			Assert.False(client.UpdateUserInfo(new SiteUser(@"CONTOSO\nobody")));
+		}
+
+		[Fact]
+		public void GroupRolesAreAddedAndRemoved() {
+			UserGroupClient client = new UserGroupClient(this.siteUrl);
+			SiteGroup members = Group(client, "Team Site Members");
+			Assert.Equal(new[] { "Contribute" }, client.GetRolesForGroup(members.Name).Select(role => role.Name));
+
+			Assert.True(client.AddGroupPermissions(client.Roles.Single(role => role.Name == "Read"), members));
+			Assert.True(client.RemoveGroupFromRole(client.Roles.Single(role => role.Name == "Contribute"), members));
+
+			Assert.Equal(new[] { "Read" }, client.GetRolesForGroup(members.Name).Select(role => role.Name));
+		}
+
+		[Fact]
+		public void ListsWithUniquePermissionsForGroup() {
+			UserGroupClient client = new UserGroupClient(this.siteUrl);
+			PermissionSet permissions = new PermissionSet(this.siteUrl, client.Credentials);
+			List<string> titles = new List<string>();
+
+			using (ListService lists = new ListService(client.SPSiteUrl, client.Credentials)) {
+				// The filter of UserMaintenanceMain.SPListPermissions_Load.
+				foreach (ListInfo list in lists.GetLists()) {
+					if (!list.InheritedSecurity && permissions.SelectRoleAssignments(list.Title, "List")
+							.Any(member => !member.IsUser && member.GroupName == "Team Site Visitors")) {
+						titles.Add(list.Title);
+					}
+				}
+			}
+
+			Assert.Equal(new[] { "Contracts" }, titles);
+			using (ListService lists = new ListService("http://127.0.0.1:" + FreePort() + "/", client.Credentials)) {
+				Assert.Empty(lists.GetLists());
+			}
+		}
+
+		[Fact]
+		public void SiteIsExportedIntoFolder() {
+			string folder = Path.Combine(Path.GetTempPath(), "SPGroupTools.Tests", Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			using (SitesWebService sites = new SitesWebService(this.siteUrl, CredentialCache.DefaultCredentials)) {
+				Assert.Equal(1, sites.TryExportWeb(this.siteUrl, "TeamSite", folder, true, true, true, 0));
+				Assert.True(File.Exists(Path.Combine(folder, "TeamSite.cmp")));
+
+				int result = sites.TryExportWeb(this.siteUrl + "other/", "TeamSite", folder, true, true, true, 0);
+				Assert.Equal(4, result);
+				Assert.StartsWith("InvalidExportUrl:", sites.GetExportErrorMessage(result));
+			}
+		}
+	}
+}
