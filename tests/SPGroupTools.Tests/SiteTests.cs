@@ -70,6 +70,7 @@ namespace SPGroupTools.Tests {
 		public void SignInToNoSiteFailsWithMessage(string address) {
 			address = string.Format(address, FreePort());
 			UserGroupClient client = new UserGroupClient(address);
+			// LogOn builds it before it checks InitFailed, so it must not throw either.
 			new PermissionSet(address, client.Credentials);
 
 			Assert.True(client.InitFailed);

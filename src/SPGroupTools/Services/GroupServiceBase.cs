@@ -45,10 +45,18 @@ namespace SPGroupTools.Services {
 		}
 
 		/// <summary>
-		/// Web サービスの戻り値から、指定したローカル名の要素をすべて取得します。
+		/// Web サービスの戻り値から、指定したローカル名の要素をすべて読み込みます。
 		/// </summary>
-		protected static XmlNodeList SelectElements(XmlNode result, string localName) {
-			return result.SelectNodes(".//*[local-name()='" + localName + "']");
+		/// <param name="result">Web サービスの戻り値</param>
+		/// <param name="localName">要素のローカル名</param>
+		/// <param name="create">要素からインスタンスを作成する処理</param>
+		protected static T[] ReadElements<T>(XmlNode result, string localName, Func<XmlNode, T> create) {
+			XmlNodeList nodes = result.SelectNodes(".//*[local-name()='" + localName + "']");
+			T[] items = new T[nodes.Count];
+			for (int i = 0; i < nodes.Count; i++) {
+				items[i] = create(nodes[i]);
+			}
+			return items;
 		}
 
 		/// <summary>

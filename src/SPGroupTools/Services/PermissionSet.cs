@@ -1,6 +1,5 @@
 using System;
 using System.Net;
-using System.Xml;
 
 using SPGroupTools.PermissionsService;
 
@@ -45,12 +44,7 @@ namespace SPGroupTools.Services {
 			try {
 				// URL として読めないアドレスでも初期化できるよう、URL は呼び出し時に設定する
 				this.proxy.Url = BuildServiceUrl(this.LastError);
-				XmlNodeList nodes = SelectElements(this.proxy.GetPermissionCollection(objectName, objectType), "Permission");
-				GroupMember[] members = new GroupMember[nodes.Count];
-				for (int i = 0; i < nodes.Count; i++) {
-					members[i] = new GroupMember(nodes[i]);
-				}
-				return members;
+				return ReadElements(this.proxy.GetPermissionCollection(objectName, objectType), "Permission", node => new GroupMember(node));
 			}
 			catch {
 				return null;

@@ -1,6 +1,5 @@
 using System;
 using System.Net;
-using System.Xml;
 
 using SPGroupTools.UserGroupService;
 
@@ -86,14 +85,9 @@ namespace SPGroupTools.Services {
 			try {
 				// URL として読めないアドレスはここで例外になる
 				this.proxy.Url = BuildServiceUrl(url);
-				this.currentUser = new SiteUser(SelectElements(this.proxy.GetCurrentUserInfo(), "User")[0]);
-				this.roles = ReadRoles(this.proxy.GetRoleCollectionFromWeb());
-				XmlNodeList groups = SelectElements(this.proxy.GetGroupCollectionFromSite(), "Group");
-				SiteGroup[] siteGroups = new SiteGroup[groups.Count];
-				for (int i = 0; i < groups.Count; i++) {
-					siteGroups[i] = new SiteGroup(groups[i]);
-				}
-				this.siteGroups = siteGroups;
+				this.currentUser = ReadElements(this.proxy.GetCurrentUserInfo(), "User", node => new SiteUser(node))[0];
+				this.roles = ReadElements(this.proxy.GetRoleCollectionFromWeb(), "Role", node => new RoleDefinition(node));
+				this.siteGroups = ReadElements(this.proxy.GetGroupCollectionFromSite(), "Group", node => new SiteGroup(node));
 			}
 			catch (Exception e) {
 				this.initFailed = true;
@@ -117,12 +111,7 @@ namespace SPGroupTools.Services {
 		/// <returns>取得に失敗した場合は null</returns>
 		public SiteUser[] GetUsersInGroup(string groupName) {
 			try {
-				XmlNodeList nodes = SelectElements(this.proxy.GetUserCollectionFromGroup(groupName), "User");
-				SiteUser[] users = new SiteUser[nodes.Count];
-				for (int i = 0; i < nodes.Count; i++) {
-					users[i] = new SiteUser(nodes[i]);
-				}
-				return users;
+				return ReadElements(this.proxy.GetUserCollectionFromGroup(groupName), "User", node => new SiteUser(node));
 			}
 			catch {
 				return null;
@@ -136,7 +125,7 @@ namespace SPGroupTools.Services {
 		/// <returns>取得に失敗した場合は null</returns>
 		public RoleDefinition[] GetRolesForGroup(string groupName) {
 			try {
-				return ReadRoles(this.proxy.GetRoleCollectionFromGroup(groupName));
+				return ReadElements(this.proxy.GetRoleCollectionFromGroup(groupName), "Role", node => new RoleDefinition(node));
 			}
 			catch {
 				return null;
@@ -147,35 +136,35 @@ namespace SPGroupTools.Services {
 		/// ユーザーをグループに追加します。
 		/// </summary>
 		public bool AddUserToGroup(SiteGroup group, SiteUser user) {
-			return TryCall(delegate { this.proxy.AddUserCollectionToGroup(group.Name, user.ToXml()); });
+			return TryCall(() => this.proxy.AddUserCollectionToGroup(group.Name, user.ToXml()));
 		}
 
 		/// <summary>
 		/// ユーザーをグループから削除します。
 		/// </summary>
 		public bool RemoveUserFromGroup(SiteGroup group, SiteUser user) {
-			return TryCall(delegate { this.proxy.RemoveUserFromGroup(group.Name, user.LoginName); });
+			return TryCall(() => this.proxy.RemoveUserFromGroup(group.Name, user.LoginName));
 		}
 
 		/// <summary>
 		/// ユーザーの名前、電子メール、メモを更新します。
 		/// </summary>
 		public bool UpdateUserInfo(SiteUser user) {
-			return TryCall(delegate { this.proxy.UpdateUserInfo(user.LoginName, user.Name, user.Email, user.Notes); });
+			return TryCall(() => this.proxy.UpdateUserInfo(user.LoginName, user.Name, user.Email, user.Notes));
 		}
 
 		/// <summary>
 		/// グループにロールを割り当てます。
 		/// </summary>
 		public bool AddGroupPermissions(RoleDefinition role, SiteGroup group) {
-			return TryCall(delegate { this.proxy.AddGroupToRole(role.Name, group.Name); });
+			return TryCall(() => this.proxy.AddGroupToRole(role.Name, group.Name));
 		}
 
 		/// <summary>
 		/// グループからロールを外します。
 		/// </summary>
 		public bool RemoveGroupFromRole(RoleDefinition role, SiteGroup group) {
-			return TryCall(delegate { this.proxy.RemoveGroupFromRole(role.Name, group.Name); });
+			return TryCall(() => this.proxy.RemoveGroupFromRole(role.Name, group.Name));
 		}
 
 		/// <summary>
@@ -189,18 +178,6 @@ namespace SPGroupTools.Services {
 				return false;
 			}
 			return true;
-		}
-
-		/// <summary>
-		/// ロール一覧の戻り値からロールを作成します。
-		/// </summary>
-		private RoleDefinition[] ReadRoles(XmlNode result) {
-			XmlNodeList nodes = SelectElements(result, "Role");
-			RoleDefinition[] roles = new RoleDefinition[nodes.Count];
-			for (int i = 0; i < nodes.Count; i++) {
-				roles[i] = new RoleDefinition(nodes[i]);
-			}
-			return roles;
 		}
 	}
 }
