@@ -116,6 +116,7 @@ namespace SPGroupTools {
 				);
 				// 無視をしないなら
 				if (dr == DialogResult.Cancel) {
+					this.userGroup = null;
 					this.Enabled = true;
 					return;
 				}
