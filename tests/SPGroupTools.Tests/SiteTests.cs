@@ -1,9 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
 using SharePointStub;
 using SPGroupTools.Services;
 using Xunit;
@@ -39,6 +40,33 @@ namespace SPGroupTools.Tests {
 
 		private static string[] Logins(UserGroupClient client, string group) {
 			return client.GetUsersInGroup(group).Select(user => user.LoginName).ToArray();
+		}
+
+		/// <summary>
+		/// The main form with what Form_Load takes from LogOn, connected to the group.
+		/// </summary>
+		private UserMaintenanceMain SignedInForm(string group) {
+			UserGroupClient client = new UserGroupClient(this.siteUrl);
+			UserMaintenanceMain form = new UserMaintenanceMain();
+			SetField(form, "userGroup", client);
+			SetField(form, "credentim", client.Credentials);
+			SetField(form, "permissions", new PermissionSet(this.siteUrl, client.Credentials));
+			SetField(form, "sPSiteUrl", client.SPSiteUrl);
+			SetField(form, "spgInfo", Group(client, group));
+			return form;
+		}
+
+		private static object Field(Form form, string name) {
+			return typeof(UserMaintenanceMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+		}
+
+		private static void SetField(Form form, string name, object value) {
+			typeof(UserMaintenanceMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, value);
+		}
+
+		private static void Call(Form form, string name, params object[] args) {
+			typeof(UserMaintenanceMain).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic, null,
+				args.Select(arg => arg.GetType()).ToArray(), null).Invoke(form, args);
 		}
 
 		[Fact]
@@ -132,25 +160,37 @@ namespace SPGroupTools.Tests {
 			Assert.Equal(new[] { "Read" }, client.GetRolesForGroup(members.Name).Select(role => role.Name));
 		}
 
-		[Fact]
-		public void ListsWithUniquePermissionsForGroup() {
-			UserGroupClient client = new UserGroupClient(this.siteUrl);
-			PermissionSet permissions = new PermissionSet(this.siteUrl, client.Credentials);
-			List<string> titles = new List<string>();
+		[Theory]
+		[InlineData("Team Site Visitors", "Contracts")]
+		[InlineData("Team Site Members", "Tasks")]
+		public void ListsWithUniquePermissionsForGroup(string group, string title) {
+			using (UserMaintenanceMain form = SignedInForm(group)) {
+				Call(form, "SPListPermissions_Load", form, EventArgs.Empty);
 
-			using (ListService lists = new ListService(client.SPSiteUrl, client.Credentials)) {
-				// The filter of UserMaintenanceMain.SPListPermissions_Load.
-				foreach (ListInfo list in lists.GetLists()) {
-					if (!list.InheritedSecurity && permissions.SelectRoleAssignments(list.Title, "List")
-							.Any(member => !member.IsUser && member.GroupName == "Team Site Visitors")) {
-						titles.Add(list.Title);
-					}
-				}
+				DataGridView grid = (DataGridView)Field(form, "permissionGridView");
+				Assert.Equal(new object[] { title }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells["Title"].Value));
 			}
-
-			Assert.Equal(new[] { "Contracts" }, titles);
-			using (ListService lists = new ListService("http://127.0.0.1:" + FreePort() + "/", client.Credentials)) {
+			using (ListService lists = new ListService("http://127.0.0.1:" + FreePort() + "/", CredentialCache.DefaultCredentials)) {
 				Assert.Empty(lists.GetLists());
+			}
+		}
+
+		[Fact]
+		public void DelHeaderDoubleClickTicksThenClearsMembersOnly() {
+			using (UserMaintenanceMain form = SignedInForm("Team Site Visitors")) {
+				Call(form, "UserInfoRefresh");
+				Call(form, "AddUserGridView", @"CONTOSO\sasaki");
+				DataGridView grid = (DataGridView)Field(form, "userGridView");
+				DataGridViewCellMouseEventArgs doubleClick = new DataGridViewCellMouseEventArgs(
+					grid.Columns["Delete"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+				Func<object[]> deleteValues = () => grid.Rows.Cast<DataGridViewRow>()
+					.Where(row => !row.IsNewRow).Select(row => row.Cells["Delete"].Value).ToArray();
+
+				Call(form, "UserGridView_ColumnHeaderMouseDoubleClick", grid, doubleClick);
+				Assert.Equal(new object[] { "True", "True", null }, deleteValues());
+
+				Call(form, "UserGridView_ColumnHeaderMouseDoubleClick", grid, doubleClick);
+				Assert.Equal(new object[] { "False", "False", null }, deleteValues());
 			}
 		}
 
@@ -166,6 +206,21 @@ namespace SPGroupTools.Tests {
 				Assert.Equal(4, result);
 				Assert.StartsWith("InvalidExportUrl:", sites.GetExportErrorMessage(result));
 			}
+		}
+
+		[Fact]
+		public void SiteIsImportedFromExportedPackage() {
+			string folder = Path.Combine(Path.GetTempPath(), "SPGroupTools.Tests", Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			UserGroupClient client = new UserGroupClient(this.siteUrl);
+			using (SitesWebService sites = new SitesWebService(this.siteUrl, client.Credentials)) {
+				Assert.Equal(1, sites.TryExportWeb(this.siteUrl, "TeamSite", folder, true, true, true, 0));
+				Assert.True(client.RemoveUserFromGroup(Group(client, "Team Site Visitors"), new SiteUser(@"CONTOSO\yamada")));
+
+				sites.ImportWeb(this.siteUrl, "TeamSite", new[] { Path.Combine(folder, "TeamSite.cmp") }, folder, true, true);
+			}
+
+			Assert.Equal(new[] { @"CONTOSO\yoshida", @"CONTOSO\yamada" }, Logins(client, "Team Site Visitors"));
 		}
 	}
 }
