@@ -46,8 +46,7 @@ namespace SPGroupTools.Services {
 		/// <summary>
 		/// 接続先サイトのアドレス (正規化済み)
 		/// </summary>
-		private string spSiteUrl = string.Empty;
-		public string SPSiteUrl { get { return this.spSiteUrl; } }
+		public string SPSiteUrl { get { return this.LastError; } }
 
 		/// <summary>
 		/// 接続に使用している認証情報
@@ -76,8 +75,7 @@ namespace SPGroupTools.Services {
 		/// 接続しているユーザー、サイトのロールとグループを読み込みます。
 		/// </summary>
 		private UserGroupClient(string url, ICredentials ic) {
-			this.spSiteUrl = NormalizeUrl(url);
-			SetLastError(this.spSiteUrl);
+			SetLastError(NormalizeUrl(url));
 			this.proxy = new UserGroup();
 			this.proxy.Credentials = ic;
 			// 入力されたユーザー情報は最初の要求から送る
