@@ -34,6 +34,12 @@ namespace SPGroupTools.Tests {
 			return port;
 		}
 
+		private static string NewFolder() {
+			string folder = Path.Combine(Path.GetTempPath(), "SPGroupTools.Tests", Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			return folder;
+		}
+
 		private static SiteGroup Group(UserGroupClient client, string name) {
 			return client.SiteGroups.Single(group => group.Name == name);
 		}
@@ -196,8 +202,7 @@ namespace SPGroupTools.Tests {
 
 		[Fact]
 		public void SiteIsExportedIntoFolder() {
-			string folder = Path.Combine(Path.GetTempPath(), "SPGroupTools.Tests", Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(folder);
+			string folder = NewFolder();
 			using (SitesWebService sites = new SitesWebService(this.siteUrl, CredentialCache.DefaultCredentials)) {
 				Assert.Equal(1, sites.TryExportWeb(this.siteUrl, "TeamSite", folder, true, true, true, 0));
 				Assert.True(File.Exists(Path.Combine(folder, "TeamSite.cmp")));
@@ -210,8 +215,7 @@ namespace SPGroupTools.Tests {
 
 		[Fact]
 		public void SiteIsImportedFromExportedPackage() {
-			string folder = Path.Combine(Path.GetTempPath(), "SPGroupTools.Tests", Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(folder);
+			string folder = NewFolder();
 			UserGroupClient client = new UserGroupClient(this.siteUrl);
 			using (SitesWebService sites = new SitesWebService(this.siteUrl, client.Credentials)) {
 				Assert.Equal(1, sites.TryExportWeb(this.siteUrl, "TeamSite", folder, true, true, true, 0));
