@@ -255,7 +255,9 @@ namespace SPGroupTools {
 
           // リスト初期のからのレコードを削除
           if(userDataRow.Cells["UserID"].Value == null) {
-            userGridView.Rows.Remove(userDataRow);
+            // Taken out of the grid after the loop with the deleted rows, so that the rows being
+            // enumerated do not change.
+            delList.Add(userDataRow);
             continue;
           }
 
@@ -313,7 +315,7 @@ namespace SPGroupTools {
         } else {
 
           // On any failure the grid is not reloaded, so rows keep their ErrorText and only the
-          // deleted rows are removed.
+          // deleted and empty rows are removed.
           if(delList.Count > 0) {
             // 削除できたものはビューから消去
             foreach(object recRows in delList) {
@@ -595,6 +597,10 @@ namespace SPGroupTools {
 
         using(StreamReader csvReader = new StreamReader(csvStream)) {
           csvLine = csvReader.ReadLine();
+          // エクスポートしたCSVのヘッダ行は読み飛ばす
+          if(csvLine == "LoginName,Name,IsSiteAdmin,IsDomainGroup") {
+            csvLine = csvReader.ReadLine();
+          }
           while(csvLine != null) {
             // 先頭カラムをユーザーIDとして取得
             int commaIndex = csvLine.IndexOf(",");
@@ -653,7 +659,8 @@ namespace SPGroupTools {
 
           if(editUser.IsCancel == false) {
             // These writes change the SiteUser held in the row's Tag, before the server call is
-            // made.
+            // made; a failed call puts the old values back.
+            string[] savedValues = { spUser.Name, spUser.Email, spUser.Notes };
             spUser.Name = editUser.UserName;
             spUser.Email = editUser.UserEMail;
             spUser.Notes = editUser.UserNotes;
@@ -673,6 +680,9 @@ namespace SPGroupTools {
               userDataRow.Tag = spUser;
 
             } else {
+              spUser.Name = savedValues[0];
+              spUser.Email = savedValues[1];
+              spUser.Notes = savedValues[2];
               // メッセージ表示
               System.Windows.Forms.MessageBox.Show("ユーザー情報の更新を失敗しました。",
                                                    "ユーザー情報の更新",

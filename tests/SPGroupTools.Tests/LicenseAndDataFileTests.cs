@@ -8,6 +8,7 @@ namespace SPGroupTools.Tests {
 	/// <summary>
 	/// DataFileStore and LicenseValidator, with LocalApplicationData in a temporary folder.
 	/// </summary>
+	[Collection("LocalApplicationData")]
 	public class LicenseAndDataFileTests {
 		public LicenseAndDataFileTests() {
 			// Mono reads LocalApplicationData from XDG_DATA_HOME.

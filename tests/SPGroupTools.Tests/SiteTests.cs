@@ -13,6 +13,7 @@ namespace SPGroupTools.Tests {
 	/// <summary>
 	/// Each job of the tool through its service classes, against the stand-in site on a free port.
 	/// </summary>
+	[Collection("LocalApplicationData")]
 	public class SiteTests : IDisposable {
 		private readonly string siteUrl = "http://127.0.0.1:" + FreePort() + "/sites/TeamSite/";
 		private readonly StubServer server;
@@ -60,6 +61,22 @@ namespace SPGroupTools.Tests {
 			SetField(form, "sPSiteUrl", client.SPSiteUrl);
 			SetField(form, "spgInfo", Group(client, group));
 			return form;
+		}
+
+		/// <summary>
+		/// Calls a handler and presses the accept button of each dialog that it opens: Yes, OK, or
+		/// Open on the FileName set before.
+		/// </summary>
+		private static void CallAnswering(Form form, string name) {
+			using (Timer timer = new Timer { Interval = 200 }) {
+				timer.Tick += (sender, e) => {
+					foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(open => open.Modal).ToArray()) {
+						dialog.AcceptButton.PerformClick();
+					}
+				};
+				timer.Start();
+				Call(form, name, form, EventArgs.Empty);
+			}
 		}
 
 		private static object Field(Form form, string name) {
@@ -198,6 +215,39 @@ namespace SPGroupTools.Tests {
 				Call(form, "UserGridView_ColumnHeaderMouseDoubleClick", grid, doubleClick);
 				Assert.Equal(new object[] { "False", "False", null }, deleteValues());
 			}
+		}
+
+		[Fact]
+		public void ImportOfExportedCsvAddsItsUsersOnly() {
+			string file = Path.Combine(NewFolder(), "SharePointUser.CSV");
+			File.WriteAllLines(file, new[] { "LoginName,Name,IsSiteAdmin,IsDomainGroup", @"CONTOSO\kato,加藤 由美,False,False" });
+			using (UserMaintenanceMain form = SignedInForm("Team Site Visitors")) {
+				((OpenFileDialog)Field(form, "OpenCsvDlg")).FileName = file;
+				CallAnswering(form, "btnImport_Click");
+
+				DataGridView grid = (DataGridView)Field(form, "userGridView");
+				Assert.Equal(new object[] { @"CONTOSO\kato" }, grid.Rows.Cast<DataGridViewRow>()
+					.Where(row => !row.IsNewRow).Select(row => row.Cells["UserID"].Value));
+			}
+		}
+
+		[Fact]
+		public void UpdateRegistersRowsAfterAnEmptyRow() {
+			Environment.SetEnvironmentVariable("XDG_DATA_HOME", NewFolder());
+			using (UserMaintenanceMain form = SignedInForm("Team Site Visitors")) {
+				SetField(form, "license", new Common.LicenseValidator(new Common.DataFileStore()));
+				ComboBox groups = (ComboBox)Field(form, "cmbSPGroup");
+				groups.Items.Add(Field(form, "spgInfo"));
+				groups.SelectedIndex = 0;
+				Call(form, "UserInfoRefresh");
+				DataGridView grid = (DataGridView)Field(form, "userGridView");
+				grid.Rows.Add();
+				Call(form, "AddUserGridView", @"CONTOSO\kato");
+
+				CallAnswering(form, "UpdateSPGroupUserBtn_Click");
+			}
+
+			Assert.Equal(new[] { @"CONTOSO\yoshida", @"CONTOSO\yamada", @"CONTOSO\kato" }, Logins(new UserGroupClient(this.siteUrl), "Team Site Visitors"));
 		}
 
 		[Fact]
