@@ -133,7 +133,7 @@ namespace SPGroupTools {
 			if (list != null) {
 				foreach (SavedConnection l in list) {
 					// リストにあるURLと同じ場合
-					if (this.userGroup.LastError == l.Url) {
+					if (this.userGroup.SPSiteUrl == l.Url) {
 						isRegistUrl = false;
 						break;
 					}
@@ -153,10 +153,10 @@ namespace SPGroupTools {
 					if (this.radioBasicAuth.Checked) {
 						// Only the login name is stored and never the password, so a saved Basic
 						// entry still needs the password typed.
-						url = new SavedConnection(this.userGroup.LastError, this.textUserId.Text);
+						url = new SavedConnection(this.userGroup.SPSiteUrl, this.textUserId.Text);
 					}
 					else {
-						url = new SavedConnection(this.userGroup.LastError, string.Empty);
+						url = new SavedConnection(this.userGroup.SPSiteUrl, string.Empty);
 					}
 					this.licensesIni.SaveUrlEntry(url);
 				}
