@@ -79,6 +79,10 @@ namespace SPGroupTools.Tests {
 			}
 		}
 
+		private static object[] CellValues(DataGridView grid, string column) {
+			return grid.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).Select(row => row.Cells[column].Value).ToArray();
+		}
+
 		private static object Field(Form form, string name) {
 			return typeof(UserMaintenanceMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 		}
@@ -191,7 +195,7 @@ namespace SPGroupTools.Tests {
 				Call(form, "SPListPermissions_Load", form, EventArgs.Empty);
 
 				DataGridView grid = (DataGridView)Field(form, "permissionGridView");
-				Assert.Equal(new object[] { title }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells["Title"].Value));
+				Assert.Equal(new object[] { title }, CellValues(grid, "Title"));
 			}
 			using (ListService lists = new ListService("http://127.0.0.1:" + FreePort() + "/", CredentialCache.DefaultCredentials)) {
 				Assert.Empty(lists.GetLists());
@@ -206,14 +210,12 @@ namespace SPGroupTools.Tests {
 				DataGridView grid = (DataGridView)Field(form, "userGridView");
 				DataGridViewCellMouseEventArgs doubleClick = new DataGridViewCellMouseEventArgs(
 					grid.Columns["Delete"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
-				Func<object[]> deleteValues = () => grid.Rows.Cast<DataGridViewRow>()
-					.Where(row => !row.IsNewRow).Select(row => row.Cells["Delete"].Value).ToArray();
 
 				Call(form, "UserGridView_ColumnHeaderMouseDoubleClick", grid, doubleClick);
-				Assert.Equal(new object[] { "True", "True", null }, deleteValues());
+				Assert.Equal(new object[] { "True", "True", null }, CellValues(grid, "Delete"));
 
 				Call(form, "UserGridView_ColumnHeaderMouseDoubleClick", grid, doubleClick);
-				Assert.Equal(new object[] { "False", "False", null }, deleteValues());
+				Assert.Equal(new object[] { "False", "False", null }, CellValues(grid, "Delete"));
 			}
 		}
 
@@ -226,8 +228,7 @@ namespace SPGroupTools.Tests {
 				CallAnswering(form, "btnImport_Click");
 
 				DataGridView grid = (DataGridView)Field(form, "userGridView");
-				Assert.Equal(new object[] { @"CONTOSO\kato" }, grid.Rows.Cast<DataGridViewRow>()
-					.Where(row => !row.IsNewRow).Select(row => row.Cells["UserID"].Value));
+				Assert.Equal(new object[] { @"CONTOSO\kato" }, CellValues(grid, "UserID"));
 			}
 		}
 
