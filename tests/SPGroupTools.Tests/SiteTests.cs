@@ -102,7 +102,6 @@ namespace SPGroupTools.Tests {
 
 			Assert.False(client.InitFailed);
 			Assert.Equal(this.siteUrl, client.SPSiteUrl);
-			Assert.Equal(this.siteUrl, client.LastError);
 			Assert.Equal(@"CONTOSO\spadmin", client.CurrentUser.LoginName);
 			Assert.True(client.CurrentUser.IsSiteAdmin);
 			Assert.Equal(new[] { "Team Site Owners", "Team Site Members", "Team Site Visitors" }, client.SiteGroups.Select(group => group.Name));

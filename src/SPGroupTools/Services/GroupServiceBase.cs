@@ -12,10 +12,10 @@ namespace SPGroupTools.Services {
 		protected bool disposed = false;
 
 		/// <summary>
-		/// SetLastError で設定された値 (正規化したサイトのアドレス)
+		/// 接続先サイトのアドレス (正規化済み)
 		/// </summary>
-		private string lastError = string.Empty;
-		public string LastError { get { return this.lastError; } }
+		private string spSiteUrl = string.Empty;
+		public string SPSiteUrl { get { return this.spSiteUrl; } }
 
 		/// <summary>
 		/// Webサービスのメインページの場所を定める URL を返します。
@@ -38,10 +38,10 @@ namespace SPGroupTools.Services {
 		}
 
 		/// <summary>
-		/// LastError の値を設定します。
+		/// SPSiteUrl の値を設定します。
 		/// </summary>
-		protected void SetLastError(string value) {
-			this.lastError = value;
+		protected void SetSPSiteUrl(string value) {
+			this.spSiteUrl = value;
 		}
 
 		/// <summary>

@@ -23,7 +23,7 @@ namespace SPGroupTools.Services {
 			this.proxy.Url = BuildServiceUrl(serverUrl);
 			this.proxy.Credentials = ic;
 			this.proxy.PreAuthenticate = true;
-			SetLastError(NormalizeUrl(serverUrl));
+			SetSPSiteUrl(NormalizeUrl(serverUrl));
 		}
 
 		/// <summary>

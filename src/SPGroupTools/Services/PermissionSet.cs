@@ -22,7 +22,7 @@ namespace SPGroupTools.Services {
 			this.proxy = new Permissions();
 			this.proxy.Credentials = ic;
 			this.proxy.PreAuthenticate = true;
-			SetLastError(NormalizeUrl(serverUrl));
+			SetSPSiteUrl(NormalizeUrl(serverUrl));
 		}
 
 		/// <summary>
@@ -43,7 +43,7 @@ namespace SPGroupTools.Services {
 		public GroupMember[] SelectRoleAssignments(string objectName, string objectType) {
 			try {
 				// URL として読めないアドレスでも初期化できるよう、URL は呼び出し時に設定する
-				this.proxy.Url = BuildServiceUrl(this.LastError);
+				this.proxy.Url = BuildServiceUrl(this.SPSiteUrl);
 				return ReadElements(this.proxy.GetPermissionCollection(objectName, objectType), "Permission", node => new GroupMember(node));
 			}
 			catch {

@@ -22,8 +22,8 @@ namespace SPGroupTools.Services {
 			this.proxy = new Sites();
 			this.proxy.Url = BuildServiceUrl(serverUrl);
 			this.proxy.Credentials = ic;
-			// The normalized site address is stored through SetLastError, not the raw input text.
-			SetLastError(NormalizeUrl(serverUrl));
+			// The normalized site address is stored through SetSPSiteUrl, not the raw input text.
+			SetSPSiteUrl(NormalizeUrl(serverUrl));
 		}
 
 		/// <summary>

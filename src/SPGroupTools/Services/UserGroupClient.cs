@@ -44,11 +44,6 @@ namespace SPGroupTools.Services {
 		public RoleDefinition[] Roles { get { return this.roles; } }
 
 		/// <summary>
-		/// 接続先サイトのアドレス (正規化済み)
-		/// </summary>
-		public string SPSiteUrl { get { return this.LastError; } }
-
-		/// <summary>
 		/// 接続に使用している認証情報
 		/// </summary>
 		public ICredentials Credentials { get { return this.proxy.Credentials; } }
@@ -75,7 +70,7 @@ namespace SPGroupTools.Services {
 		/// 接続しているユーザー、サイトのロールとグループを読み込みます。
 		/// </summary>
 		private UserGroupClient(string url, ICredentials ic) {
-			SetLastError(NormalizeUrl(url));
+			SetSPSiteUrl(NormalizeUrl(url));
 			this.proxy = new UserGroup();
 			this.proxy.Credentials = ic;
 			// 入力されたユーザー情報は最初の要求から送る
