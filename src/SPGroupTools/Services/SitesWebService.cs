@@ -56,10 +56,10 @@ namespace SPGroupTools.Services {
 		/// 使用しない場合は空の文字列を指定します
 		/// </param>
 		/// <param name="dataPath"></param>
-		/// <param name="includePermissions"></param>
-		/// <param name="includeVersions"></param>
-		/// <param name="includeManagePermissions"></param>
-		/// <param name="includeUserInfo"></param>
+		/// <param name="includeSubwebs"></param>
+		/// <param name="includeUserSecurity"></param>
+		/// <param name="overWrite"></param>
+		/// <param name="cabSize"></param>
 		/// <returns>
 		/// エラー時は -1
 		/// </returns>
@@ -67,10 +67,10 @@ namespace SPGroupTools.Services {
 			string webUrl,
 			string packageFileName,
 			string dataPath,
-			bool includePermissions,
-			bool includeVersions,
-			bool includeManagePermissions,
-			int includeUserInfo
+			bool includeSubwebs,
+			bool includeUserSecurity,
+			bool overWrite,
+			int cabSize
 			) {
 			// The -1 stays when the proxy call throws, so a thrown call and a service reply of -1
 			// look the same to callers; the exception text only goes to the console.
@@ -78,7 +78,7 @@ namespace SPGroupTools.Services {
 			try {
 				result = proxy.ExportWeb(
 					packageFileName, webUrl, dataPath,
-					includePermissions, includeVersions, includeManagePermissions, includeUserInfo
+					includeSubwebs, includeUserSecurity, overWrite, cabSize
 				);
 			}
 			catch (Exception e) {
@@ -118,22 +118,22 @@ namespace SPGroupTools.Services {
 		/// </summary>
 		/// <param name="webUrl"></param>
 		/// <param name="packageFileName"></param>
-		/// <param name="dataPaths"></param>
-		/// <param name="installRootFilePath"></param>
-		/// <param name="preserveVersions"></param>
-		/// <param name="enableUpdate"></param>
+		/// <param name="dataFiles"></param>
+		/// <param name="logPath"></param>
+		/// <param name="includeUserSecurity"></param>
+		/// <param name="overWrite"></param>
 		public void ImportWeb(
 			string webUrl,
 			string packageFileName,
-			string[] dataPaths,
-			string installRootFilePath,
-			bool preserveVersions,
-			bool enableUpdate
+			string[] dataFiles,
+			string logPath,
+			bool includeUserSecurity,
+			bool overWrite
 			) {		
 			// Unlike TryExportWeb, exceptions from the proxy are not caught and reach the caller.
 			proxy.ImportWeb(
-				packageFileName, webUrl, dataPaths,
-				installRootFilePath, preserveVersions, enableUpdate
+				packageFileName, webUrl, dataFiles,
+				logPath, includeUserSecurity, overWrite
 			);
 		}
 
