@@ -7,7 +7,7 @@ namespace SPGroupTools.Services
 		/// <summary>
 		/// BasePermissions 属性の文字列 (", " 区切りのフラグ名) を権限フラグに変換します。
 		/// </summary>
-		private SharePointBasePermisions el(string basePermissions)
+		private SharePointBasePermisions ParseBasePermissions(string basePermissions)
 		{
 			return (SharePointBasePermisions)Enum.Parse(typeof(SharePointBasePermisions), basePermissions);
 		}

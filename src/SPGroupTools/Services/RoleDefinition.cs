@@ -33,9 +33,9 @@ namespace SPGroupTools.Services
 			this.order = int.Parse(node.Attributes["Order"].Value);
 			this.hidden = bool.Parse(node.Attributes["Hidden"].Value);
 			this.type = node.Attributes["Type"].Value;
-			// The raw BasePermissions attribute text is turned into flags by el; the flag checks
-			// in DescribePermissions depend on that result.
-			this.basePermissions = this.el(node.Attributes["BasePermissions"].Value);
+			// The raw BasePermissions attribute text is turned into flags by ParseBasePermissions; the
+			// flag checks in DescribePermissions depend on that result.
+			this.basePermissions = this.ParseBasePermissions(node.Attributes["BasePermissions"].Value);
 		}
 
 		/// <summary>
