@@ -158,9 +158,6 @@ namespace SPGroupTools.Services
 			System.Xml.XmlDocument xmlDocument = new XmlDocument();
 			System.Xml.XmlNode xmlNode = xmlDocument.CreateNode(System.Xml.XmlNodeType.Element, "Users", "http://schemas.microsoft.com/sharepoint/soap/directory/");
 			xmlDocument.AppendChild(xmlNode);
-			// Looks the root up again by its local name. This works because the document holds
-			// only that one root element.
-			System.Xml.XmlNode xmlNode2 = xmlDocument["Users"];
 			System.Xml.XmlElement xmlElement = xmlDocument.CreateElement("User", "http://schemas.microsoft.com/sharepoint/soap/directory/");
 			xmlElement.SetAttribute("ID", this.id.ToString());
 			xmlElement.SetAttribute("Name", this.name);
@@ -172,7 +169,7 @@ namespace SPGroupTools.Services
 			// reads in the constructor.
 			xmlElement.SetAttribute("IsSiteAdmin", System.Convert.ToString(this.isSiteAdmin));
 			xmlElement.SetAttribute("IsDomainGroup", System.Convert.ToString(this.isDomainGroup));
-			xmlNode2.AppendChild(xmlElement);
+			xmlNode.AppendChild(xmlElement);
 			System.Console.WriteLine(xmlDocument.OuterXml);
 			return xmlDocument.FirstChild;
 		}
