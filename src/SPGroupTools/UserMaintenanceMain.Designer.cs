@@ -29,7 +29,7 @@ namespace SPGroupTools {
       this.LblSPSiteUrl = new System.Windows.Forms.LinkLabel();
       this.tabSPGUserControl = new System.Windows.Forms.TabControl();
       this.tabSPGroupEdit = new System.Windows.Forms.TabPage();
-      this.tabRollEdit = new System.Windows.Forms.TabPage();
+      this.tabRoleEdit = new System.Windows.Forms.TabPage();
       this.roleGridView = new System.Windows.Forms.DataGridView();
       this.RoleCheck = new System.Windows.Forms.DataGridViewCheckBoxColumn();
       this.RoleName = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -52,7 +52,7 @@ namespace SPGroupTools {
       ((System.ComponentModel.ISupportInitialize)(this.userGridView)).BeginInit();
       this.tabSPGUserControl.SuspendLayout();
       this.tabSPGroupEdit.SuspendLayout();
-      this.tabRollEdit.SuspendLayout();
+      this.tabRoleEdit.SuspendLayout();
       ((System.ComponentModel.ISupportInitialize)(this.roleGridView)).BeginInit();
       this.tabSPGListPermissions.SuspendLayout();
       ((System.ComponentModel.ISupportInitialize)(this.permissionGridView)).BeginInit();
@@ -68,7 +68,7 @@ namespace SPGroupTools {
       this.cmbSPGroup.Name = "cmbSPGroup";
       this.cmbSPGroup.Size = new System.Drawing.Size(319, 20);
       this.cmbSPGroup.TabIndex = 0;
-      this.cmbSPGroup.SelectedIndexChanged += new System.EventHandler(this.CheckedSPGroupSelect_EnabledChanged);
+      this.cmbSPGroup.SelectedIndexChanged += new System.EventHandler(this.cmbSPGroup_SelectedIndexChanged);
       this.cmbSPGroup.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbSPGroup_KeyDown);
       // 
       // LblTrial
@@ -182,7 +182,7 @@ namespace SPGroupTools {
                   | System.Windows.Forms.AnchorStyles.Left)
                   | System.Windows.Forms.AnchorStyles.Right)));
       this.tabSPGUserControl.Controls.Add(this.tabSPGroupEdit);
-      this.tabSPGUserControl.Controls.Add(this.tabRollEdit);
+      this.tabSPGUserControl.Controls.Add(this.tabRoleEdit);
       this.tabSPGUserControl.Controls.Add(this.tabSPGListPermissions);
       this.tabSPGUserControl.Location = new System.Drawing.Point(3, 57);
       this.tabSPGUserControl.Name = "tabSPGUserControl";
@@ -205,17 +205,17 @@ namespace SPGroupTools {
       this.tabSPGroupEdit.Text = "ユーザー管理";
       this.tabSPGroupEdit.UseVisualStyleBackColor = true;
       // 
-      // tabRollEdit
+      // tabRoleEdit
       // 
-      this.tabRollEdit.Controls.Add(this.roleGridView);
-      this.tabRollEdit.Controls.Add(this.btnRoleUpdate);
-      this.tabRollEdit.Location = new System.Drawing.Point(4, 21);
-      this.tabRollEdit.Name = "tabRollEdit";
-      this.tabRollEdit.Padding = new System.Windows.Forms.Padding(3);
-      this.tabRollEdit.Size = new System.Drawing.Size(388, 231);
-      this.tabRollEdit.TabIndex = 1;
-      this.tabRollEdit.Text = "ロール管理";
-      this.tabRollEdit.UseVisualStyleBackColor = true;
+      this.tabRoleEdit.Controls.Add(this.roleGridView);
+      this.tabRoleEdit.Controls.Add(this.btnRoleUpdate);
+      this.tabRoleEdit.Location = new System.Drawing.Point(4, 21);
+      this.tabRoleEdit.Name = "tabRoleEdit";
+      this.tabRoleEdit.Padding = new System.Windows.Forms.Padding(3);
+      this.tabRoleEdit.Size = new System.Drawing.Size(388, 231);
+      this.tabRoleEdit.TabIndex = 1;
+      this.tabRoleEdit.Text = "ロール管理";
+      this.tabRoleEdit.UseVisualStyleBackColor = true;
       // 
       // roleGridView
       // 
@@ -346,7 +346,7 @@ namespace SPGroupTools {
       this.btnPermissionRenew.TabIndex = 0;
       this.btnPermissionRenew.Text = "更新";
       this.btnPermissionRenew.UseVisualStyleBackColor = true;
-      this.btnPermissionRenew.Click += new System.EventHandler(this.SPListPermissions_Load);
+      this.btnPermissionRenew.Click += new System.EventHandler(this.btnPermissionRenew_Click);
       // 
       // tabControlList
       // 
@@ -431,7 +431,7 @@ namespace SPGroupTools {
       ((System.ComponentModel.ISupportInitialize)(this.userGridView)).EndInit();
       this.tabSPGUserControl.ResumeLayout(false);
       this.tabSPGroupEdit.ResumeLayout(false);
-      this.tabRollEdit.ResumeLayout(false);
+      this.tabRoleEdit.ResumeLayout(false);
       ((System.ComponentModel.ISupportInitialize)(this.roleGridView)).EndInit();
       this.tabSPGListPermissions.ResumeLayout(false);
       this.tabSPGListPermissions.PerformLayout();
@@ -454,7 +454,7 @@ namespace SPGroupTools {
     private System.Windows.Forms.LinkLabel LblSPSiteUrl;
     private System.Windows.Forms.TabControl tabSPGUserControl;
     private System.Windows.Forms.TabPage tabSPGroupEdit;
-    private System.Windows.Forms.TabPage tabRollEdit;
+    private System.Windows.Forms.TabPage tabRoleEdit;
     private System.Windows.Forms.Button btnRoleUpdate;
     private System.Windows.Forms.DataGridView roleGridView;
     private System.Windows.Forms.DataGridViewButtonColumn UpdateBtn;

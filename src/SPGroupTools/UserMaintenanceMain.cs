@@ -35,10 +35,10 @@ namespace SPGroupTools {
     private bool allDeleteCheckedChanged = true;
 
     /// <summary>通信認証オブジェクト</summary>
-    private ICredentials credentim;
+    private ICredentials credentials;
 
     /// <summary>接続先SPサイト</summary>
-    private string sPSiteUrl = string.Empty;
+    private string spSiteUrl = string.Empty;
 
     /// <summary>SPGroup情報格納用クラス</summary>
     private SiteGroup spgInfo;
@@ -84,9 +84,9 @@ namespace SPGroupTools {
       }
 
       // 取得した認証情報を格納
-      this.credentim = userGroup.Credentials;
+      this.credentials = userGroup.Credentials;
       // 接続先SPサイトを格納
-      this.sPSiteUrl = userGroup.SPSiteUrl;
+      this.spSiteUrl = userGroup.SPSiteUrl;
 
       // 接続先SPSITEを表示
       LblSPSiteUrl.Text = userGroup.SPSiteUrl;
@@ -491,9 +491,8 @@ namespace SPGroupTools {
     /// <summary>
     /// 「SPGメンテ」の適用Btnのロック処理
     /// </summary>
-    private void CheckedSPGroupSelect_EnabledChanged(object sender, EventArgs e) {
-      // This handler is wired to SelectedIndexChanged: the connect button is usable only when a
-      // group is selected.
+    private void cmbSPGroup_SelectedIndexChanged(object sender, EventArgs e) {
+      // The connect button is usable only when a group is selected.
       if(cmbSPGroup.SelectedIndex > -1) {
         chkGetSPGroup.Enabled = true;
         return;
@@ -824,45 +823,45 @@ namespace SPGroupTools {
       bool updateFailed = false;
       bool updateExists = false;
 
-      bool rowFailed;
+      bool rowAssigned;
       bool rowSelected;
 
-      foreach(DataGridViewRow userDataRow in roleGridView.Rows) {
+      foreach(DataGridViewRow roleDataRow in roleGridView.Rows) {
 
         // チェック取得時にロールの状態も取得しているのでKey必ず存在
         // 以下ルーチンはコーディング規約に反しているが・・・
         try {
-          // rowFailed holds the hidden SPGRole value, which is the state loaded from the server. A
-          // cell that is not a bool makes the cast throw, and that row is marked and skipped.
-          rowFailed = (bool)userDataRow.Cells[selectedColumn].Value;
-          rowSelected = (bool)userDataRow.Cells[checkedColumn].Value;
+          // rowAssigned holds the hidden SPGRole value, which is the state loaded from the server.
+          // A cell that is not a bool makes the cast throw, and that row is marked and skipped.
+          rowAssigned = (bool)roleDataRow.Cells[selectedColumn].Value;
+          rowSelected = (bool)roleDataRow.Cells[checkedColumn].Value;
         } catch {
-          userDataRow.ErrorText = "エラーが発生しました。\n再起動後再度設定し直して下さい。";
+          roleDataRow.ErrorText = "エラーが発生しました。\n再起動後再度設定し直して下さい。";
           continue;
         }
 
 
-        if (rowFailed != rowSelected) {
+        if (rowAssigned != rowSelected) {
           // 選択状態か
           if(rowSelected) {
-            role = (RoleDefinition)userDataRow.Tag;
+            role = (RoleDefinition)roleDataRow.Tag;
             // ロールの追加
             if(!userGroup.AddGroupPermissions(role, spGroup)) {
               updateFailed = true;
-              userDataRow.ErrorText = "(Add)ロールの更新でエラーが発生しました。";
+              roleDataRow.ErrorText = "(Add)ロールの更新でエラーが発生しました。";
             } else {
               // After a successful call the hidden value follows the checkbox. After a partial
               // failure, pressing update again resends only the rows that failed.
-              userDataRow.Cells[selectedColumn].Value = rowSelected;
+              roleDataRow.Cells[selectedColumn].Value = rowSelected;
             }
           } else {
             // ロールの削除
-            role = (RoleDefinition)userDataRow.Tag;
+            role = (RoleDefinition)roleDataRow.Tag;
             if(!userGroup.RemoveGroupFromRole(role, spGroup)) {
               updateFailed = true;
-              userDataRow.ErrorText = "(Remove)ロールの更新でエラーが発生しました。";
+              roleDataRow.ErrorText = "(Remove)ロールの更新でエラーが発生しました。";
             } else {
-              userDataRow.Cells[selectedColumn].Value = rowSelected;
+              roleDataRow.Cells[selectedColumn].Value = rowSelected;
             }
           }
           // 更新対象存在フラグ
@@ -926,7 +925,7 @@ namespace SPGroupTools {
     /// </summary>
     /// <param name="sender">イベントの発生源。</param>
     /// <param name="e">イベントデータを格納しているイベント引数。</param>
-    private void SPListPermissions_Load(object sender, EventArgs e) {
+    private void btnPermissionRenew_Click(object sender, EventArgs e) {
 
       int listTitleCell = permissionGridView.Columns["Title"].Index;
       int listTypeCell = permissionGridView.Columns["Type"].Index;
@@ -935,7 +934,7 @@ namespace SPGroupTools {
       permissionGridView.Rows.Clear();
 
       // ListService is disposed once the listing is done.
-      using(ListService spList = new ListService(this.sPSiteUrl, this.credentim)) {
+      using(ListService spList = new ListService(this.spSiteUrl, this.credentials)) {
 
         ListInfo[] spLists = spList.GetLists();
 

@@ -56,9 +56,9 @@ namespace SPGroupTools.Tests {
 			UserGroupClient client = new UserGroupClient(this.siteUrl);
 			UserMaintenanceMain form = new UserMaintenanceMain();
 			SetField(form, "userGroup", client);
-			SetField(form, "credentim", client.Credentials);
+			SetField(form, "credentials", client.Credentials);
 			SetField(form, "permissions", new PermissionSet(this.siteUrl, client.Credentials));
-			SetField(form, "sPSiteUrl", client.SPSiteUrl);
+			SetField(form, "spSiteUrl", client.SPSiteUrl);
 			SetField(form, "spgInfo", Group(client, group));
 			return form;
 		}
@@ -191,7 +191,7 @@ namespace SPGroupTools.Tests {
 		[InlineData("Team Site Members", "Tasks")]
 		public void ListsWithUniquePermissionsForGroup(string group, string title) {
 			using (UserMaintenanceMain form = SignedInForm(group)) {
-				Call(form, "SPListPermissions_Load", form, EventArgs.Empty);
+				Call(form, "btnPermissionRenew_Click", form, EventArgs.Empty);
 
 				DataGridView grid = (DataGridView)Field(form, "permissionGridView");
 				Assert.Equal(new object[] { title }, CellValues(grid, "Title"));
