@@ -186,7 +186,7 @@ namespace SPGroupTools {
 			this.lblLinkLicense.TabIndex = 10;
 			this.lblLinkLicense.TabStop = true;
 			this.lblLinkLicense.Text = "ライセンスの設定";
-			this.lblLinkLicense.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel3_LinkClicked);
+			this.lblLinkLicense.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lblLinkLicense_LinkClicked);
 			// 
 			// LogOn
 			// 

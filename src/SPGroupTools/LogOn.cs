@@ -20,7 +20,7 @@ namespace SPGroupTools {
 		/// <summary>
 		/// ライセンス管理
 		/// </summary>
-		private DataFileStore licensesIni = null;
+		private DataFileStore dataFileStore = null;
 
 		private LicenseValidator licenseState = null;
 
@@ -57,7 +57,7 @@ namespace SPGroupTools {
 		}
 
 		/// <summary>
-		/// 「キャンセル」ボタン下による FOrm の終了
+		/// 「キャンセル」ボタン下による Form の終了
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
@@ -128,7 +128,7 @@ namespace SPGroupTools {
 			bool isRegistUrl = true;
 			// The match is an exact, case-sensitive string comparison, so the same address typed
 			// in a different case asks to be saved again.
-			SavedConnection[] list = this.licensesIni.LoadUrlHistory();
+			SavedConnection[] list = this.dataFileStore.LoadUrlHistory();
 			// URL : Login, Value のリスト
 			if (list != null) {
 				foreach (SavedConnection l in list) {
@@ -158,7 +158,7 @@ namespace SPGroupTools {
 					else {
 						url = new SavedConnection(this.userGroup.SPSiteUrl, string.Empty);
 					}
-					this.licensesIni.SaveUrlEntry(url);
+					this.dataFileStore.SaveUrlEntry(url);
 				}
 			}
 			#endregion URL保存部分
@@ -188,10 +188,10 @@ namespace SPGroupTools {
 
 		private void LogOn_Load(object sender, EventArgs e) {
 			// URL取得のためのイニシャライズ
-			this.licensesIni = new DataFileStore();
-			this.licenseState = new LicenseValidator(this.licensesIni);
+			this.dataFileStore = new DataFileStore();
+			this.licenseState = new LicenseValidator(this.dataFileStore);
 			this.TitleSetting();
-			SavedConnection[] list = this.licensesIni.LoadUrlHistory();
+			SavedConnection[] list = this.dataFileStore.LoadUrlHistory();
 			if (list != null) {
 				foreach (SavedConnection l in list) {
 					this.cmbUrl.Items.Add(l);
@@ -224,11 +224,11 @@ namespace SPGroupTools {
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void linkLabel3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
+		private void lblLinkLicense_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
 			using (SettingLicense sl = new SettingLicense()) {
 				sl.ShowDialog();
 				// ライセンス状態を更新
-				this.licenseState = new LicenseValidator(this.licensesIni);
+				this.licenseState = new LicenseValidator(this.dataFileStore);
 				this.TitleSetting();
 			}
 		}
