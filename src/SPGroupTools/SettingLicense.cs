@@ -20,10 +20,10 @@ namespace SPGroupTools
         private TextBox txtLicenseKey;
         private Button btnRemoveLicense;
         private Button btnRemoveUrl;
-        private Label lblRemoceLicense;
+        private Label lblRemoveLicense;
         private Label lblRemoveUrl;
         private Label lblLicenseSumi;
-        private Button btnClose1;
+        private Button btnClose;
         private DataFileStore licenseFileController; // ライセンスファイル制御クラス
         private LicenseValidator licenseController; // ライセンス制御クラス
         #endregion
@@ -65,9 +65,9 @@ namespace SPGroupTools
             this.txtLicenseKey = new System.Windows.Forms.TextBox();
             this.btnRemoveLicense = new System.Windows.Forms.Button();
             this.btnRemoveUrl = new System.Windows.Forms.Button();
-            this.lblRemoceLicense = new System.Windows.Forms.Label();
+            this.lblRemoveLicense = new System.Windows.Forms.Label();
             this.lblRemoveUrl = new System.Windows.Forms.Label();
-            this.btnClose1 = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
             this.pnlLicense.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -142,15 +142,15 @@ namespace SPGroupTools
             this.btnRemoveUrl.UseVisualStyleBackColor = true;
             this.btnRemoveUrl.Click += new System.EventHandler(this.btnRemoveUrl_Click);
             // 
-            // lblRemoceLicense
+            // lblRemoveLicense
             // 
-            this.lblRemoceLicense.AutoSize = true;
-            this.lblRemoceLicense.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.lblRemoceLicense.Location = new System.Drawing.Point(5, 135);
-            this.lblRemoceLicense.Name = "lblRemoceLicense";
-            this.lblRemoceLicense.Size = new System.Drawing.Size(161, 16);
-            this.lblRemoceLicense.TabIndex = 6;
-            this.lblRemoceLicense.Text = "ライセンスを削除します。";
+            this.lblRemoveLicense.AutoSize = true;
+            this.lblRemoveLicense.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.lblRemoveLicense.Location = new System.Drawing.Point(5, 135);
+            this.lblRemoveLicense.Name = "lblRemoveLicense";
+            this.lblRemoveLicense.Size = new System.Drawing.Size(161, 16);
+            this.lblRemoveLicense.TabIndex = 6;
+            this.lblRemoveLicense.Text = "ライセンスを削除します。";
             // 
             // lblRemoveUrl
             // 
@@ -162,26 +162,26 @@ namespace SPGroupTools
             this.lblRemoveUrl.TabIndex = 7;
             this.lblRemoveUrl.Text = "保存したURL履歴を削除します。";
             // 
-            // btnClose1
+            // btnClose
             // 
-            this.btnClose1.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnClose1.Location = new System.Drawing.Point(241, 211);
-            this.btnClose1.Name = "btnClose";
-            this.btnClose1.Size = new System.Drawing.Size(89, 23);
-            this.btnClose1.TabIndex = 9;
-            this.btnClose1.Text = "閉じる";
-            this.btnClose1.UseVisualStyleBackColor = true;
-            this.btnClose1.Click += new System.EventHandler(this.btnClose1_Click);
+            this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnClose.Location = new System.Drawing.Point(241, 211);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(89, 23);
+            this.btnClose.TabIndex = 9;
+            this.btnClose.Text = "閉じる";
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // SettingLicense
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = this.btnClose1;
+            this.CancelButton = this.btnClose;
             this.ClientSize = new System.Drawing.Size(345, 254);
-            this.Controls.Add(this.btnClose1);
+            this.Controls.Add(this.btnClose);
             this.Controls.Add(this.lblRemoveUrl);
-            this.Controls.Add(this.lblRemoceLicense);
+            this.Controls.Add(this.lblRemoveLicense);
             this.Controls.Add(this.btnRemoveUrl);
             this.Controls.Add(this.btnRemoveLicense);
             this.Controls.Add(this.pnlLicense);
@@ -282,7 +282,7 @@ namespace SPGroupTools
         /// <summary>
         /// 閉じるボタン
         /// </summary>
-        private void btnClose1_Click(object sender, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
         }
