@@ -19,11 +19,11 @@ namespace Common {
 		/// <summary>
 		/// ログイン名
 		/// </summary>
-		private string entryName = string.Empty;
+		private string login = string.Empty;
 
 		public string Login {
 			get {
-				return this.entryName;
+				return this.login;
 			}
 		}
 
@@ -31,10 +31,10 @@ namespace Common {
 		/// 値を渡して初期化
 		/// </summary>
 		/// <param name="url">Url</param>
-		/// <param name="entry">ログイン名</param>
-		public SavedConnection(string url, string entry) {
+		/// <param name="login">ログイン名</param>
+		public SavedConnection(string url, string login) {
 			this.url = url;
-			this.entryName = entry;
+			this.login = login;
 		}
 
 		/// <summary>
@@ -50,7 +50,7 @@ namespace Common {
 					this.url = values[0];
 				}
 				if (values.Length >= 2) {
-					this.entryName = values[1];
+					this.login = values[1];
 				}
 			}
 		}
@@ -60,7 +60,7 @@ namespace Common {
 		/// </summary>
 		/// <returns>保存する 1 行</returns>
 		public string UrlAndTime() {
-			return this.url + "," + this.entryName + "," + DateTime.Now.ToString("s");
+			return this.url + "," + this.login + "," + DateTime.Now.ToString("s");
 		}
 
 		/// <summary>
