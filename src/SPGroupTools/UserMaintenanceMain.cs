@@ -468,8 +468,8 @@ namespace SPGroupTools {
     /// <param name="e">イベントデータを格納しているイベント引数。</param>
     private void UserGridView_ColumnHeaderMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e) {
 
-      DataGridView dataGroupView = (DataGridView)sender;
-      if(dataGroupView.Columns[e.ColumnIndex].Name == "Delete") {
+      DataGridView dataGridView = (DataGridView)sender;
+      if(dataGridView.Columns[e.ColumnIndex].Name == "Delete") {
 
         // The first double-click ticks every editable Delete cell and the next one clears them.
         // Read-only cells, such as rows not yet added, are skipped.
