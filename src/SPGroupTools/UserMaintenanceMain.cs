@@ -43,6 +43,9 @@ namespace SPGroupTools {
     /// <summary>SPGroup情報格納用クラス</summary>
     private SiteGroup spgInfo;
 
+    /// <summary>エクスポートするCSVのヘッダ行（インポートでは読み飛ばす）</summary>
+    private const string CsvHeader = "LoginName,Name,IsSiteAdmin,IsDomainGroup";
+
 
 
     //========================
@@ -539,7 +542,7 @@ namespace SPGroupTools {
 
         using(StreamWriter csvWriter = new StreamWriter(csvStream)) {
           // ヘッダ行
-          csvWriter.WriteLine("LoginName,Name,IsSiteAdmin,IsDomainGroup");
+          csvWriter.WriteLine(CsvHeader);
 
           foreach(DataGridViewRow userDataRow in userGridView.Rows) {
             if(userDataRow.IsNewRow) {
@@ -597,7 +600,7 @@ namespace SPGroupTools {
         using(StreamReader csvReader = new StreamReader(csvStream)) {
           csvLine = csvReader.ReadLine();
           // エクスポートしたCSVのヘッダ行は読み飛ばす
-          if(csvLine == "LoginName,Name,IsSiteAdmin,IsDomainGroup") {
+          if(csvLine == CsvHeader) {
             csvLine = csvReader.ReadLine();
           }
           while(csvLine != null) {
